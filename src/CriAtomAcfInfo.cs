@@ -103,15 +103,12 @@ public class CriAtomAcfInfo{
 		}
 		string[] files = System.IO.Directory.GetFiles(Application.persistentDataPath + "/../Library/Assets/");
 		int acb_index = 0;
-		AcbInfo obj = null;
 		foreach (string file in files)
 		{
 			if (System.IO.Path.GetExtension(file.Replace("\\", "/")) == ".acb")
 			{
-				obj = new AcbInfo(System.IO.Path.GetFileNameWithoutExtension(file), acb_index, "", System.IO.Path.GetFileName(file), "", "");
-				acbList.Add(obj);
+				acbList.Add(new AcbInfo(System.IO.Path.GetFileNameWithoutExtension(file), acb_index, "", System.IO.Path.GetFileName(file), "", ""));
 				acb_index++;
-				obj = null;
 			}
 		}
 		return acbList;
